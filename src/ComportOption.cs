@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using iLib;
 using System.IO.Ports;
 using System.Threading;
 

@@ -697,6 +697,7 @@ namespace iSN71xMRTUUtility
             {
                 DP.ModuleName = "iSN-713-MRTU";
                 DP.ComPort = COM.ComPort;
+                DP.Timeout = COM.Timeout;
                 DP.Address = Convert.ToByte(dgvDeviceList.CurrentRow.Cells[1].Value.ToString());
                 string tmp = dgvDeviceList.CurrentRow.Cells[2].Value.ToString();
                 DP.Baudrate = Convert.ToUInt32(tmp);
@@ -738,6 +739,7 @@ namespace iSN71xMRTUUtility
         #region Component Designer generated code
 
         private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
@@ -778,6 +780,7 @@ namespace iSN71xMRTUUtility
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deviceToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -799,7 +802,15 @@ namespace iSN71xMRTUUtility
             ((System.ComponentModel.ISupportInitialize)(this.dgvDeviceList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UpDownStartAddress)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.UpDownEndAddress)).BeginInit();
+            this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem,
+            this.aboutToolStripMenuItem});
+            this.menuStrip1.Name = "menuStrip1";
             // 
             // fileToolStripMenuItem
             // 
@@ -962,6 +973,8 @@ namespace iSN71xMRTUUtility
             this.Controls.Add(this.btn_ComportOption);
             this.Controls.Add(this.btnDiagnostic);
             this.Controls.Add(this.dgvDeviceList);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.Name = "MainForm";
@@ -969,6 +982,8 @@ namespace iSN71xMRTUUtility
             ((System.ComponentModel.ISupportInitialize)(this.dgvDeviceList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.UpDownStartAddress)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.UpDownEndAddress)).EndInit();
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 

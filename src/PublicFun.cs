@@ -1,0 +1,6 @@
+namespace iSN71xMRTUUtility
+{
+    public class PublicFun
+    {
+    }
+}
