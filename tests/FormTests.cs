@@ -151,6 +151,40 @@ public class FormTests
     }
 
     [Fact]
+    public void ClickingA713RowOpensItsDiagScreenWithTheComTimeout()
+    {
+        Environment.SetEnvironmentVariable("UART_COM1", "713,3,9600,N81,120,340,560");
+        using (MainForm form = ShowMainForm())
+        {
+            COMPar com = Get<COMPar>(form, "COM");
+            com.Timeout = 300;
+            com.Baudrate[0] = 1;
+            Get<NumericUpDown>(form, "UpDownEndAddress").Value = 3;
+            Get<Button>(form, "btnStartScan").PerformClick();
+
+            DataGridView grid = Get<DataGridView>(form, "dgvDeviceList");
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            string title = null;
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (DiagScreen screen in Application.OpenForms.OfType<DiagScreen>().ToArray())
+                {
+                    title = screen.Text;
+                    screen.Close();
+                }
+            };
+            closer.Start();
+            form.GetType().GetMethod("dgvDeviceList_CellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { grid, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            closer.Stop();
+
+            Assert.Equal("iSN-713-MRTU Diagnostic Screen, Address:3", title);
+            Assert.Equal(300u, Get<DevicePar>(form, "DP").Timeout);
+        }
+    }
+
+    [Fact]
     public void DiagScreenReportsNoResponseWhereNoModuleAnswers()
     {
         Environment.SetEnvironmentVariable("UART_COM1", "711,2,9600,N81,250");
