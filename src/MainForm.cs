@@ -65,7 +65,7 @@ namespace iSN71xMRTUUtility
         private DevicePar DP = new DevicePar();
         private TCPSocket TCPSoc = new TCPSocket();
         private COMPar COM = new COMPar();
-        private NetworkConfig Diagnostic_NetworkConfig;
+        private NetworkConfig FormNetworkConfig;
         private DiagScreen FormDiagScreen;
         private PublicFun PubFun;
         private byte[][] srhBuffer;
@@ -85,7 +85,7 @@ namespace iSN71xMRTUUtility
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
 
             PubFun = new PublicFun();
@@ -151,7 +151,7 @@ namespace iSN71xMRTUUtility
         }
         #endregion
 
-        #region Ethertnet Function
+        #region Scan
 
         /// <summary>
         /// Polls every address in the chosen range at every ticked baud rate and data format,
@@ -732,8 +732,8 @@ namespace iSN71xMRTUUtility
         {
 
 
-            Diagnostic_NetworkConfig = new NetworkConfig("192.168.255.1",DP,TCPSoc);
-            Diagnostic_NetworkConfig.ShowDialog();
+            FormNetworkConfig = new NetworkConfig("192.168.255.1",DP,TCPSoc);
+            FormNetworkConfig.ShowDialog();
         }
 
         #region Component Designer generated code
@@ -978,7 +978,7 @@ namespace iSN71xMRTUUtility
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
             this.MaximizeBox = false;
             this.Name = "MainForm";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvDeviceList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.UpDownStartAddress)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.UpDownEndAddress)).EndInit();
