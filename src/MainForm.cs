@@ -164,22 +164,22 @@ namespace iSN71xMRTUUtility
             byte[] tx_buf = new byte[32];
 
             byte[] rx_buf = new byte[255];
-            byte[] rx_buf1 = new byte[2];
+            byte[] crc_bytes = new byte[2];
             ushort rx_len = 0, rx_actual_len = 0;
             bool port_opened = false;
             byte j = 0, k = 0, i = 0;
             UInt32 baudrate = 0;
-            byte wlen = 0, sflen = 0, evAction = 0;
+            byte dataBits = 0, stopBits = 0, parity = 0;
             byte rx_expect_len = 0;
-            byte AscArrayWidth = 2;
+            byte BytesPerRegister = 2;
             int modID = 0;
-            byte CommonNbr1 = 0, DataNbr1 = 0;
+            byte BaudrateCount = 0, DataFormatCount = 0;
             int TotalNumbers = 0;
             bool f_open = false;
             int k1 = 0;
             string dataFormat = "N,8,1";
-            string tmpstr = "Three-axis vibration sensor module";
-            string szFmt = "iSN-711-MRTU";
+            string description = "Three-axis vibration sensor module";
+            string moduleName = "iSN-711-MRTU";
             bool abort = false;
 
             mCrc16 = new Crc16();
@@ -198,35 +198,35 @@ namespace iSN71xMRTUUtility
             for (j = 0; j < 5; j++)
             {
                 if (COM.Baudrate[j] == 1)
-                    CommonNbr1++;
+                    BaudrateCount++;
             }
             // With no baud rate ticked, the scan falls back to 9600 and 115200 and writes that
             // choice back into COM.
-            if (CommonNbr1 == 0)
+            if (BaudrateCount == 0)
             {
                 COM.Baudrate[0] = 1;
                 COM.Baudrate[4] = 1;
-                CommonNbr1 = 2;
+                BaudrateCount = 2;
             }
 
             // count selected data formats
             for (k = 0; k < 6; k++)
             {
                 if (COM.DataFormat[k] == 1)
-                    DataNbr1++;
+                    DataFormatCount++;
             }
             // With no format ticked, the scan falls back to N,8,1, which is also written back into
             // COM.
-            if (DataNbr1 == 0)
+            if (DataFormatCount == 0)
             {
                 COM.DataFormat[0] = 1;
-                DataNbr1 = 1;
+                DataFormatCount = 1;
             }
 
             // The progress bar gets one step per address for each baud/format pair, plus 700 steps
             // for each wait between reopening the port. With two baud rates, one format and
             // addresses 1 to 247, that is 2*1*247 + (2*1-1)*700 = 1194.
-            TotalNumbers = CommonNbr1 * DataNbr1 * (decimal.ToByte(UpDownEndAddress.Value) - decimal.ToByte(UpDownStartAddress.Value) + 1) + (CommonNbr1 * DataNbr1 - 1) * 700;
+            TotalNumbers = BaudrateCount * DataFormatCount * (decimal.ToByte(UpDownEndAddress.Value) - decimal.ToByte(UpDownStartAddress.Value) + 1) + (BaudrateCount * DataFormatCount - 1) * 700;
             progressBar.Visible = true;
             progressBar.Minimum = 1;
             progressBar.Maximum = TotalNumbers;
@@ -259,50 +259,50 @@ namespace iSN71xMRTUUtility
                     if (COM.DataFormat[k] != 1)
                         continue;
 
-                    // Index k fixes the format order N,8,1 through E,8,2. evAction is 0, 1 or 2
-                    // for none, odd or even parity, and sflen is 0 or 2 for one or two stop bits.
+                    // Index k fixes the format order N,8,1 through E,8,2. parity is 0, 1 or 2
+                    // for none, odd or even, and stopBits is 0 or 2 for one or two stop bits.
                     // btnDiagnostic_Click maps the text back to these same indexes, so both lists
                     // must stay in step.
                     if (k == 0)
                     {
-                        wlen = 8;
-                        evAction = 0;
-                        sflen = 0;
+                        dataBits = 8;
+                        parity = 0;
+                        stopBits = 0;
                         dataFormat = "N,8,1";
                     }
                     else if (k == 1)
                     {
-                        wlen = 8;
-                        evAction = 0;
-                        sflen = 2;
+                        dataBits = 8;
+                        parity = 0;
+                        stopBits = 2;
                         dataFormat = "N,8,2";
                     }
                     else if (k == 2)
                     {
-                        wlen = 8;
-                        evAction = 1;
-                        sflen = 0;
+                        dataBits = 8;
+                        parity = 1;
+                        stopBits = 0;
                         dataFormat = "O,8,1";
                     }
                     else if (k == 3)
                     {
-                        wlen = 8;
-                        evAction = 1;
-                        sflen = 2;
+                        dataBits = 8;
+                        parity = 1;
+                        stopBits = 2;
                         dataFormat = "O,8,2";
                     }
                     else if (k == 4)
                     {
-                        wlen = 8;
-                        evAction = 2;
-                        sflen = 0;
+                        dataBits = 8;
+                        parity = 2;
+                        stopBits = 0;
                         dataFormat = "E,8,1";
                     }
                     else if (k == 5)
                     {
-                        wlen = 8;
-                        evAction = 2;
-                        sflen = 2;
+                        dataBits = 8;
+                        parity = 2;
+                        stopBits = 2;
                         dataFormat = "E,8,2";
                     }
 
@@ -323,7 +323,7 @@ namespace iSN71xMRTUUtility
                                 progressBar.PerformStep();
                             }
                         }
-                        rx_len = UART_NET.UART.Open_Com((byte)COM.ComPort, baudrate, wlen, evAction, sflen);
+                        rx_len = UART_NET.UART.Open_Com((byte)COM.ComPort, baudrate, dataBits, parity, stopBits);
                         f_open = true;
                         if (rx_len > 0)
                         {
@@ -357,9 +357,9 @@ namespace iSN71xMRTUUtility
                         tx_buf[5] = 0x01;
                         // The CRC is appended low byte first, the order Modbus RTU uses;
                         // BitConverter gives that order on little-endian Windows.
-                        rx_buf1 = BitConverter.GetBytes(mCrc16.Start(tx_buf, 0, tx_len));
-                        tx_buf[tx_len] = rx_buf1[0];
-                        tx_buf[tx_len + 1] = rx_buf1[1];
+                        crc_bytes = BitConverter.GetBytes(mCrc16.Start(tx_buf, 0, tx_len));
+                        tx_buf[tx_len] = crc_bytes[0];
+                        tx_buf[tx_len + 1] = crc_bytes[1];
 
                         rx_len = UART_NET.UART.Send_Binary(COM.ComPort, tx_buf, Convert.ToInt16(tx_len + 2));
                         if (rx_len == 0)
@@ -378,7 +378,7 @@ namespace iSN71xMRTUUtility
                         // The expected reply length is the register count times two data bytes,
                         // plus five framing bytes (address, function, byte count and two CRC
                         // bytes). For one register that is 1*2+5 = 7.
-                        rx_expect_len = (byte)(Convert.ToByte(tx_buf[5] * AscArrayWidth) + Convert.ToByte(5));
+                        rx_expect_len = (byte)(Convert.ToByte(tx_buf[5] * BytesPerRegister) + Convert.ToByte(5));
 
                         rx_len = UART_NET.UART.Receive_Binary(COM.ComPort, rx_buf, (ushort)COM.Timeout, (ushort)rx_expect_len, ref rx_actual_len);
 
@@ -389,9 +389,9 @@ namespace iSN71xMRTUUtility
                         {
                             // The CRC covers everything except its own last two bytes. The reply
                             // is only used when both bytes match.
-                            rx_buf1 = BitConverter.GetBytes(mCrc16.Start(rx_buf, 0, rx_expect_len - 2));
+                            crc_bytes = BitConverter.GetBytes(mCrc16.Start(rx_buf, 0, rx_expect_len - 2));
 
-                            if (rx_buf[rx_expect_len - 2] == rx_buf1[0] && rx_buf[rx_expect_len - 1] == rx_buf1[1])
+                            if (rx_buf[rx_expect_len - 2] == crc_bytes[0] && rx_buf[rx_expect_len - 1] == crc_bytes[1])
                             {
                                 // rx_buf[2] holds the byte count. The register value in bytes 3
                                 // and 4 is read high byte first and taken as the model number, so
@@ -401,15 +401,15 @@ namespace iSN71xMRTUUtility
                                 {
                                     if (modID == 711)
                                     {
-                                        tmpstr = "Single axis vibration sensor module";
-                                        szFmt = "iSN-711-MRTU";
+                                        description = "Single axis vibration sensor module";
+                                        moduleName = "iSN-711-MRTU";
                                     }
                                     else if (modID == 713)
                                     {
-                                        tmpstr = "Three-axis vibration sensor module";
-                                        szFmt = "iSN-713-MRTU";
+                                        description = "Three-axis vibration sensor module";
+                                        moduleName = "iSN-713-MRTU";
                                     }
-                                    mDataTable.Rows.Add(new object[] { szFmt, Convert.ToString(i), Convert.ToString(baudrate), dataFormat, tmpstr });
+                                    mDataTable.Rows.Add(new object[] { moduleName, Convert.ToString(i), Convert.ToString(baudrate), dataFormat, description });
                                     System.Windows.Forms.Application.DoEvents();
                                 }
                                 System.Windows.Forms.Application.DoEvents();
