@@ -76,7 +76,7 @@ namespace iSN71xMRTUUtility
         {
         }
 
-        private void AdapterEvent(System.Object sender, EventArgs e)
+        private void AdapterEvent(object sender, EventArgs e)
         {            
         }
         #region Main Form operations
@@ -323,7 +323,7 @@ namespace iSN71xMRTUUtility
                                 progressBar.PerformStep();
                             }
                         }
-                        rx_len = UART_NET.UART.Open_Com((byte)COM.ComPort, baudrate, dataBits, parity, stopBits);
+                        rx_len = UART_NET.UART.Open_Com(COM.ComPort, baudrate, dataBits, parity, stopBits);
                         f_open = true;
                         if (rx_len > 0)
                         {
@@ -373,14 +373,14 @@ namespace iSN71xMRTUUtility
                         }
 
                         // CLEAR
-                        Array.Clear(rx_buf, 0, 255);
+                        Array.Clear(rx_buf, 0, rx_buf.Length);
 
                         // The expected reply length is the register count times two data bytes,
                         // plus five framing bytes (address, function, byte count and two CRC
                         // bytes). For one register that is 1*2+5 = 7.
-                        rx_expect_len = (byte)(Convert.ToByte(tx_buf[5] * BytesPerRegister) + Convert.ToByte(5));
+                        rx_expect_len = (byte)(tx_buf[5] * BytesPerRegister + 5);
 
-                        rx_len = UART_NET.UART.Receive_Binary(COM.ComPort, rx_buf, (ushort)COM.Timeout, (ushort)rx_expect_len, ref rx_actual_len);
+                        rx_len = UART_NET.UART.Receive_Binary(COM.ComPort, rx_buf, (ushort)COM.Timeout, rx_expect_len, ref rx_actual_len);
 
                         // A zero return from Receive_Binary is treated as a complete reply. Any
                         // other value means no usable answer came within COM.Timeout, and the
@@ -410,15 +410,15 @@ namespace iSN71xMRTUUtility
                                         moduleName = "iSN-713-MRTU";
                                     }
                                     mDataTable.Rows.Add(new object[] { moduleName, Convert.ToString(i), Convert.ToString(baudrate), dataFormat, description });
-                                    System.Windows.Forms.Application.DoEvents();
+                                    Application.DoEvents();
                                 }
-                                System.Windows.Forms.Application.DoEvents();
+                                Application.DoEvents();
                             }
                         }
                         // DoEvents runs on the UI thread between polls so the grid repaints and
                         // btnStopScan_Click can set StopScan. The Start button is disabled above
                         // so this handler is not entered again meanwhile.
-                        System.Windows.Forms.Application.DoEvents();
+                        Application.DoEvents();
                         progressBar.PerformStep();
 
                         if (StopScan)
