@@ -491,8 +491,7 @@ namespace iSN71xMRTUUtility
         public int ReceiveUDPSearch(byte[] rxbuf)
         {
 
-            string DataValue = Encoding.ASCII.GetString(rxbuf);
-            string strInput = DataValue;
+            string strInput = Encoding.ASCII.GetString(rxbuf);
             string[] strArray1, strArray2, strArray3, strArray4, strArray5 ,strArray6,
                 strArray7,strArray8,strArray9,strArray10,strArray11,strArray12,strArray13,strArray14,
                 strArray15,strArray16;
@@ -504,8 +503,6 @@ namespace iSN71xMRTUUtility
             // yields its whole text here and is tried as an SSID list.
             if (strArray1[0] != "LANNOTRA7188E,80,") // UDP search 
             {
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-
                 strArray1 = strInput.Split(new[] { "SSIDNum=" }, StringSplitOptions.RemoveEmptyEntries);
                 if (strArray1[0] == "LANNOTRA7188E,60,")
                 {
@@ -515,9 +512,7 @@ namespace iSN71xMRTUUtility
                     // the new count keep values from earlier replies.
                     SSIDNum = Math.Max(0, Math.Min(Convert.ToInt32(strArray2[0]), SEARCH_BUFFER_SIZE));
 
-                    DataValue = Encoding.ASCII.GetString(rxbuf);
-
-                    strArray1 = DataValue.Split(new[] { "SSID=" }, StringSplitOptions.RemoveEmptyEntries);
+                    strArray1 = strInput.Split(new[] { "SSID=" }, StringSplitOptions.RemoveEmptyEntries);
                     strArray2 = strArray1[1].Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 
                     for (j = 0; j < SSIDNum && j < strArray2.Length; j++)
@@ -525,9 +520,7 @@ namespace iSN71xMRTUUtility
                         tmpSSID[j] = strArray2[j];
                     }
 
-                    DataValue = Encoding.ASCII.GetString(rxbuf);
-
-                    strArray1 = DataValue.Split(new[] { "RSSI=" }, StringSplitOptions.RemoveEmptyEntries);
+                    strArray1 = strInput.Split(new[] { "RSSI=" }, StringSplitOptions.RemoveEmptyEntries);
                     strArray2 = strArray1[1].Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 
                     for (k = 0; k < SSIDNum && k < strArray2.Length; k++)
@@ -535,9 +528,7 @@ namespace iSN71xMRTUUtility
                         tmpRSSI[k] = strArray2[k];
                     }
 
-                    DataValue = Encoding.ASCII.GetString(rxbuf);
-
-                    strArray1 = DataValue.Split(new[] { "SECU=" }, StringSplitOptions.RemoveEmptyEntries);
+                    strArray1 = strInput.Split(new[] { "SECU=" }, StringSplitOptions.RemoveEmptyEntries);
                     strArray2 = strArray1[1].Split(new[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
 
                     for (i = 0; i < SSIDNum && i < strArray2.Length; i++)
@@ -564,54 +555,34 @@ namespace iSN71xMRTUUtility
                 }
 
 
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-
-                strInput = DataValue;
                 strArray1 = strInput.Split(new[] { "ALIAS=" }, StringSplitOptions.RemoveEmptyEntries);
                 strArray2 = strArray1[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 ALIAS = strArray2[0];
 
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-
-                strInput = DataValue;
                 strArray4 = strInput.Split(new[] { "LOCK=" }, StringSplitOptions.RemoveEmptyEntries);
                 strArray5 = strArray4[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 LOCK = strArray5[0];
 
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-
-                strInput = DataValue;
                 strArray6 = strInput.Split(new[] { "DHCP=" }, StringSplitOptions.RemoveEmptyEntries);
                 strArray7 = strArray6[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 DHCP = strArray7[0];
 
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-
-                strInput = DataValue;
                 strArray8 = strInput.Split(new[] { "IP=" }, StringSplitOptions.RemoveEmptyEntries);
                 strArray9 = strArray8[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 IP = strArray9[0];
 
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-                strInput = DataValue;
                 strArray10 = strInput.Split(new[] { "MASK=" }, StringSplitOptions.RemoveEmptyEntries);
                 strArray11 = strArray10[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 MASK = strArray11[0];
 
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-                strInput = DataValue;
                 strArray12 = strInput.Split(new[] { "GATEWAY=" }, StringSplitOptions.RemoveEmptyEntries);
                 strArray13 = strArray12[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 GATEWAY = strArray13[0];
 
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-                strInput = DataValue;
                 strArray14 = strInput.Split(new[] { "MAC=" }, StringSplitOptions.RemoveEmptyEntries);
                 strArray15 = strArray14[1].Split(new[] { "," }, StringSplitOptions.RemoveEmptyEntries);
                 MAC = strArray15[0];
 
-                DataValue = Encoding.ASCII.GetString(rxbuf);
-                strInput = DataValue;
                 strArray16 = strInput.Split(new[] { "MBID=" }, StringSplitOptions.RemoveEmptyEntries);
                 // MBID is the last field and ends at CRLF rather than at a comma.
                 strArray2 = strArray16[1].Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
