@@ -137,15 +137,15 @@ namespace iSN71xMRTUUtility
         public void ClearARP()
         {
 
-            string fname1 = Application.StartupPath + "\\cARP.bat";
-            ProcessStartInfo DirProSI = new ProcessStartInfo(fname1);
+            string batchFile = Application.StartupPath + "\\cARP.bat";
+            ProcessStartInfo startInfo = new ProcessStartInfo(batchFile);
 
 
-            using (Process DirPro = new Process())
+            using (Process process = new Process())
             {
-                DirPro.StartInfo = DirProSI;
-                DirPro.StartInfo.CreateNoWindow = true;
-                DirPro.Start();
+                process.StartInfo = startInfo;
+                process.StartInfo.CreateNoWindow = true;
+                process.Start();
 
             }
         }
@@ -468,8 +468,8 @@ namespace iSN71xMRTUUtility
 
         private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            About AF = new About();
-            AF.ShowDialog();
+            About aboutForm = new About();
+            aboutForm.ShowDialog();
 
         }
 
